@@ -85,5 +85,6 @@ public class AArotar : MonoBehaviour {
     void PersonajeHaMuerto(Notification notificacion)
     {
         corriendo = false;
+        tiempoCrono = 0;
     }
 }

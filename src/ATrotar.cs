@@ -80,5 +80,6 @@ public class ATrotar : MonoBehaviour {
     void PersonajeHaMuerto(Notification notificacion)
     {
         corriendo = false;
+        tiempoCrono = 0;
     }
 }

@@ -20,7 +20,7 @@ public class ActivarGameOver : MonoBehaviour {
 		fuenteAudioP.clip = Explosion;
 		fuenteAudioP.loop =  false;
 		fuenteAudioP.Play();
-		AdmobMIRETRA._showBanner();
+		AdmobVNTIS._showBanner();
 		camaraGameOver.SetActive(true);
 	}
 	

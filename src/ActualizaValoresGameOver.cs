@@ -37,9 +37,9 @@ public class ActualizaValoresGameOver : MonoBehaviour {
 		textPuntosSaco.text = puntosSaco.dineroSaco.ToString ();
 		textPuntosGema.text = puntosGema.gemas.ToString ();
 		record.text= EstadoJuego.estadoJuego.puntuacionMaxima.ToString ();
-		// The sound choice compares puntuacion alone, with >=, so tying the stored record also
-		// plays the high-score sound.
-		if (puntos.puntuacion >= EstadoJuego.estadoJuego.puntuacionMaxima) {
+		// The sound choice compares the total, as the record keeps it, with >=, so tying the
+		// stored record also plays the high-score sound.
+		if (puntos.puntuacionTotal >= EstadoJuego.estadoJuego.puntuacionMaxima) {
 			AudioSource.PlayClipAtPoint (sonidoHighScore, Camera.main.transform.position, volumen);
 		} else {
 			AudioSource.PlayClipAtPoint (sonidoGameOver, Camera.main.transform.position, volumen);

@@ -80,9 +80,9 @@ public class ControlarPersonaje : MonoBehaviour {
         // values from the latest Update.
         puntero = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         coordeTanque = GetComponent<Rigidbody2D>().position;
-        // Here the tank's |y| is subtracted, unlike in the rotators. Example: mouse (3,4), tank
-        // (-2,1) gives atan2(3,5), about 31 degrees.
-        angulo = Mathf.Atan2(puntero.y - Mathf.Abs(coordeTanque.y), puntero.x + Mathf.Abs(coordeTanque.x));
+        // As in the rotators, the tank's |x| and |y| are added. Example: mouse (3,4), tank
+        // (-2,-1) gives atan2(5,5), 45 degrees.
+        angulo = Mathf.Atan2(puntero.y + Mathf.Abs(coordeTanque.y), puntero.x + Mathf.Abs(coordeTanque.x));
         anguloGrados = angulo * 180 / Mathf.PI;
 
         if (Input.GetMouseButtonDown(0) && tiempoCrono > 0.5f)

@@ -47,7 +47,7 @@ public class Puntuacion : MonoBehaviour {
 		NotificationCenter.DefaultCenter().AddObserver(this, "PersonajeHaMuerto" );
 		NotificationCenter.DefaultCenter().AddObserver(this, "sumarGemas" );
 		NotificationCenter.DefaultCenter().AddObserver(this, "sumarDineroSaco" );
-		AdmobMIRETRA._hideBanner();
+		AdmobVNTIS._hideBanner();
 		ActualizarMarcador();
 	}
 	

@@ -114,6 +114,7 @@ public class rotarCanon : MonoBehaviour {
 	void PersonajeHaMuerto (Notification notificacion)								//Notificacion de que el persojane ha muerto
 	{
 		corriendo = false;
+		tiempoCrono = 0f;
 	}
 
 	void tiempoEsperaArma (Notification notificacion)								//Notificacion del tiempo de espera entre disparos del arma

@@ -28,6 +28,12 @@ public class tankAmigo : MonoBehaviour {
 	
 	void Update () {
 	}
+
+	void PersonajeHaMuerto(Notification notificacion) {
+		fuerzaX = 0;
+		GetComponent<Rigidbody2D>().velocity = new Vector2(fuerzaX, GetComponent<Rigidbody2D>().velocity.y);
+		fin = true;
+	}
 	
 	void Generar (){
 		if(!fin){
