@@ -116,13 +116,13 @@ public static class Escenas {
 		disparos.objetoBala = misilTanque;
 		disparos.objetoDisparoGordo = misilGordo;
 		disparos.objetoDisparoMultiple = multiple;
-		canon.AddComponent<arma1>().objetoBala = misilGordo;
 		canon.AddComponent<SpriteRenderer>();
 		cambiarSprite sprites = canon.AddComponent<cambiarSprite>();
 		sprites.sprite1 = new Sprite { name = "canonNormal" };
 		sprites.sprite2 = new Sprite { name = "canonGordo" };
 		sprites.sprite3 = new Sprite { name = "canonMultiple" };
 		canon.AddComponent<GenDisparo>();
+		Objeto("Arma1", -6, -2).AddComponent<arma1>().objetoBala = misilGordo;
 
 		GameObject canonAA = Objeto("CanonAA", -6, -2);
 		canonAA.AddComponent<Rigidbody2D>();

@@ -11,8 +11,22 @@ public class MensajesTest : Prueba {
 		Ejecutar("espera 0.02");
 		Object.Destroy(otro);
 		Ejecutar("espera 0.02");
-		Partida.Choca(Poner("Granada", -6, -2), GameObject.Find("Tanque"));
+		Choca("Granada", GameObject.Find("Tanque"));
 		Assert.Equal("45", Texto("Vidas"));
 		Assert.Equal("", destruido.marcadorVidas.text);
+	}
+
+	[Fact]
+	public void ElRecordSeGuardaSoloCuandoElTotalLoSupera() {
+		EstadoJuego.estadoJuego.puntuacionMaxima = 35;
+		Notifica("IncrementarPuntos", 30);
+		Notifica("sumarGemas", 2);
+		Notifica("sumarDineroSaco", 5);
+		Notifica("quitarVidas", 50);
+		Assert.Equal(37, new GameObject("Nuevo").AddComponent<EstadoJuego>().puntuacionMaxima);
+		Partida.Iniciar("Pantalla");
+		Notifica("IncrementarPuntos", 30);
+		Notifica("quitarVidas", 50);
+		Assert.Equal(37, new GameObject("Nuevo").AddComponent<EstadoJuego>().puntuacionMaxima);
 	}
 }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -10,23 +11,49 @@ using Xunit;
 /// </summary>
 public abstract class Prueba {
 	StringWriter salida = new StringWriter();
+	/// <summary>
+	/// What the game logged as the scene started.
+	/// </summary>
+	protected string inicio;
 
 	protected Prueba(string escena = "Pantalla") {
 		System.Console.SetOut(salida);
 		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
 		Application.salir = false;
 		Partida.Iniciar(escena);
+		inicio = salida.ToString();
 	}
 
 	/// <summary>
 	/// What the game logged while these commands ran.
 	/// </summary>
 	protected string Ejecutar(params string[] ordenes) {
+		return Log(() => {
+			foreach (string orden in ordenes) {
+				Partida.Ejecutar(orden);
+			}
+		});
+	}
+
+	protected string Log(System.Action accion) {
 		int desde = salida.ToString().Length;
-		foreach (string orden in ordenes) {
-			Partida.Ejecutar(orden);
-		}
+		accion();
 		return salida.ToString().Substring(desde);
+	}
+
+	/// <summary>
+	/// A copy of the prefab touches the object where it stands, shot first; what the game logged.
+	/// </summary>
+	protected string Choca(string prefab, GameObject objetivo) {
+		return Log(() => Partida.Choca(Poner(prefab, objetivo.transform.position.x, objetivo.transform.position.y), objetivo));
+	}
+
+	protected static void Notifica(string nombre, object dato) {
+		NotificationCenter.DefaultCenter().PostNotification(null, nombre, dato);
+	}
+
+	protected static int Cuenta(string nombre) {
+		return Object.FindObjectsOfType<Transform>().Count(t => t.gameObject.name == nombre);
 	}
 
 	protected static GameObject Poner(string prefab, float x, float y) {
