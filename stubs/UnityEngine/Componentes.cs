@@ -28,7 +28,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public enum ForceMode { Force, Impulse }
+	public enum ForceMode { Impulse }
 
 	public class Collider2D : Component {
 	}

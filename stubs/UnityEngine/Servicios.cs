@@ -36,7 +36,7 @@ namespace UnityEngine {
 		public Vector2 deltaPosition;
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began }
 
 	public static class Debug {
 		public static void Log(object message) {
