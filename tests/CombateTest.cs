@@ -100,7 +100,7 @@ public class CombateTest : Prueba {
 		Assert.Equal(-2, GameObject.Find("TanqueRoto(Clone)").transform.position.y);
 		Vector2 fondo = GameObject.Find("Fondo").GetComponent<Renderer>().material.mainTextureOffset;
 		int enemigos = Cuenta("Soldado(Clone)") + Cuenta("TanqueEnemigo(Clone)");
-		int cajas = Object.FindObjectsOfType<Transform>().Count(t => t.tag == "Caja");
+		int cajas = Cajas();
 		int misiles = Cuenta("MisilTanque(Clone)") + Cuenta("MisilAA(Clone)");
 		Ejecutar("espera 3", "clic 4 2", "clic 0 8", "clic 4 -6", "espera 0.1");
 		Assert.Equal(0, soldado.GetComponent<Rigidbody2D>().velocity.x);
@@ -110,7 +110,7 @@ public class CombateTest : Prueba {
 		Assert.NotNull(GameObject.Find("personajeWin(Clone)"));
 		Assert.Equal(fondo.x, GameObject.Find("Fondo").GetComponent<Renderer>().material.mainTextureOffset.x);
 		Assert.Equal(enemigos, Cuenta("Soldado(Clone)") + Cuenta("TanqueEnemigo(Clone)"));
-		Assert.Equal(cajas, Object.FindObjectsOfType<Transform>().Count(t => t.tag == "Caja"));
+		Assert.Equal(cajas, Cajas());
 		Assert.Equal(misiles, Cuenta("MisilTanque(Clone)") + Cuenta("MisilAA(Clone)"));
 		Vector2 avioneta = GameObject.Find("Avioneta").GetComponent<Rigidbody2D>().velocity;
 		Assert.Equal((-2, 3), (avioneta.x, avioneta.y));

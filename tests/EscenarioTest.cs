@@ -8,12 +8,12 @@ public class EscenarioTest : Prueba {
 		Renderer fondo = GameObject.Find("Fondo").GetComponent<Renderer>();
 		Transform nube = GameObject.Find("Nube").transform;
 		float x = nube.position.x;
-		int cajas = Object.FindObjectsOfType<Transform>().Count(t => t.tag == "Caja");
+		int cajas = Cajas();
 		Ejecutar("espera 10");
 		Assert.Equal(Time.time * 0.1f % 1, fondo.material.mainTextureOffset.x, 3);
 		Assert.Equal(-0.5f, GameObject.Find("Camara").transform.position.x);
 		Assert.Equal(x - 20, nube.position.x, 0.1);
-		Assert.InRange(Object.FindObjectsOfType<Transform>().Count(t => t.tag == "Caja") - cajas, 4, 9);
+		Assert.InRange(Cajas() - cajas, 4, 9);
 		GameObject caja = Poner("gemas", -20, 0);
 		Partida.Choca(caja, GameObject.Find("Destructor"));
 		Assert.False(caja);

@@ -56,6 +56,13 @@ public abstract class Prueba {
 		return Object.FindObjectsOfType<Transform>().Count(t => t.gameObject.name == nombre);
 	}
 
+	/// <summary>
+	/// The live crates.
+	/// </summary>
+	protected static int Cajas() {
+		return Object.FindObjectsOfType<Transform>().Count(t => t.tag == "Caja");
+	}
+
 	protected static GameObject Poner(string prefab, float x, float y) {
 		return Object.Instantiate(Escenas.prefabs[prefab], new Vector3(x, y, 0), Quaternion.identity);
 	}
