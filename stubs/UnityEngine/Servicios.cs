@@ -45,7 +45,7 @@ namespace UnityEngine {
 	}
 
 	public static class Application {
-		public static string persistentDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Tanque");
+		public static string persistentDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "Tanque");
 		/// <summary>
 		/// Set once Quit has been asked.
 		/// </summary>
