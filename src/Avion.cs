@@ -68,10 +68,14 @@ public class Avion : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other){
 		if (other.tag == "balaTanque") {
 
-			// Damage is the last value sent by aplicarDanoArma, or 0 before any.
-			AplicarDano (unidades);
+			// Damage is read once the bullet's own callback has sent it by aplicarDanoArma.
+			Invoke ("GolpeBala", 0f);
 
 		} 
+	}
+
+	void GolpeBala(){
+		AplicarDano (unidades);
 	}
 
 	void aplicarDanoArma(Notification notificacion){
@@ -85,7 +89,7 @@ public class Avion : MonoBehaviour {
 
 			vidaEnemigo = vidaEnemigo - danoRecibido;
 
-		} else if (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo) {
+		} else if (vidaEnemigo > 0 && (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo)) {
 			vidaEnemigo = vidaEnemigo - danoRecibido;
 			NotificationCenter.DefaultCenter ().PostNotification (this, "IncrementarPuntos",puntosAlMorir);
 			GenerarMuerte ();

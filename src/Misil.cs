@@ -12,6 +12,7 @@ public class Misil : MonoBehaviour {
     float tiempo = 3;
     float x = -5;
     int unidades = 2;
+    bool tocado = false;
     // Use this for initialization
     void Start () {
 	
@@ -35,11 +36,13 @@ public class Misil : MonoBehaviour {
 
     void OnTriggerEnter2D(Collider2D other)
     {
-        if (other.tag == "Player")
+        if (other.tag == "Player" && !tocado)
         {
+            tocado = true;
             NotificationCenter.DefaultCenter().PostNotification(this, "quitarVidas", unidades);
             AudioSource.PlayClipAtPoint(explosionBomba, Camera.main.transform.position, volumen);
-            // Removed after tiempo seconds instead of at once; this path spawns no explosion.
+            // Removed after tiempo seconds instead of at once, so later touches cost nothing; this
+            // path spawns no explosion.
             Destroy(gameObject, tiempo);
 
         }

@@ -41,13 +41,13 @@ public class MisilAA : MonoBehaviour {
             transform.Translate(((pointShooter.x - coorTanque.x+(cteDistanciaCanonTanque)/2) * speed) * Time.deltaTime,   ((pointShooter.y - coorTanque.y) * speed) * Time.deltaTime, 0);
         }
 
-        if ((distanciaX < -6) && (distanciaX <= -8))
+        if ((distanciaX < -6) && (distanciaX >= -8))
         {
             transform.Translate(((pointShooter.x - coorTanque.x+(cteDistanciaCanonTanque)/2) * speed2) * Time.deltaTime,   ((pointShooter.y - coorTanque.y) * speed2) * Time.deltaTime, 0);
 
         }
 
-        // Exactly -4 matches neither step. At -8 or below, the speed2 and speed3 steps both apply.
+        // Exactly -4 matches neither step. Below -6 down to -8, the speed2 and speed3 steps both apply.
         if (distanciaX < -4)
         {
             transform.Translate(((pointShooter.x - coorTanque.x+(cteDistanciaCanonTanque)/2) * speed3) * Time.deltaTime,   ((pointShooter.y - coorTanque.y) * speed3) * Time.deltaTime, 0);

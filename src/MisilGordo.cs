@@ -43,13 +43,13 @@ public class MisilGordo : MonoBehaviour {
             transform.Translate(((pointShooter.x - coorTanque.x) * speed) * Time.deltaTime, ((pointShooter.y - coorTanque.y) * speed) * Time.deltaTime, 0);
         }
 
-        if ((distanciaX < -6) && (distanciaX <= -8))
+        if ((distanciaX < -6) && (distanciaX >= -8))
         {
             transform.Translate(((pointShooter.x - coorTanque.x) * speed2) * Time.deltaTime, ((pointShooter.y - coorTanque.y) * speed2) * Time.deltaTime, 0);
 
         }
 
-        // Exactly -4 matches no step. At -8 or below, speed2 and speed3 both add.
+        // Exactly -4 matches no step. Below -6 down to -8, speed2 and speed3 both add.
         if (distanciaX < -4)
         {
             transform.Translate(((pointShooter.x - coorTanque.x) * speed3) * Time.deltaTime, ((pointShooter.y - coorTanque.y) * speed3) * Time.deltaTime, 0);

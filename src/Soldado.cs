@@ -34,13 +34,15 @@ public class Soldado : MonoBehaviour {
 
 	void PersonajeHaMuerto(Notification notificacion){
 
-		// On player death the soldier stops, hides the object named cabezaTorre and spawns
-		// personajeWin at its own position.
+		// On player death the soldier stops, hides the object named cabezaTorre unless an earlier
+		// soldier already has, and spawns personajeWin at its own position.
 		fuerzaX = 0f;
 		GetComponent<Rigidbody2D>().velocity = new Vector2(fuerzaX, GetComponent<Rigidbody2D>().velocity.y);
 		fin = true;
 		GameObject cabeza = GameObject.Find ("cabezaTorre");
-		cabeza.SetActive (false);
+		if (cabeza != null) {
+			cabeza.SetActive (false);
+		}
 		Instantiate (personajeWin, transform.position, Quaternion.identity);
 	}
 
@@ -71,18 +73,26 @@ public class Soldado : MonoBehaviour {
 
 	void OnTriggerEnter2D(Collider2D other){
 		// Hits count only before fin. Tank and friendly bullets use separately broadcast damage
-		// values.
+		// values, read once the bullet's own callback has sent them.
 		if (!fin) {
 			if (other.tag == "balaTanque") {
 
-				AplicarDano (unidades);
+				Invoke ("GolpeBala", 0f);
 
 			} else if (other.tag == "balaAmigo") {
 
-				AplicarDano (unidadesAmigo);
+				Invoke ("GolpeAmigo", 0f);
 			
 			}
 		}
+	}
+
+	void GolpeBala(){
+		AplicarDano (unidades);
+	}
+
+	void GolpeAmigo(){
+		AplicarDano (unidadesAmigo);
 	}
 
 	void aplicarDanoArma(Notification notificacion){
@@ -101,7 +111,7 @@ public class Soldado : MonoBehaviour {
 
 			vidaEnemigo = vidaEnemigo - danoRecibido;
 
-		} else if (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo) {
+		} else if (vidaEnemigo > 0 && (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo)) {
 			vidaEnemigo = vidaEnemigo - danoRecibido;
 			NotificationCenter.DefaultCenter ().PostNotification (this, "IncrementarPuntos",puntosAlMorir);
 			GenerarMuerte ();

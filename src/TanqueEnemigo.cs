@@ -71,17 +71,25 @@ public class TanqueEnemigo : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other){
 		if (!fin) {
 			// Enemy-tank and friendly bullets apply separately broadcast damage values, and only
-			// before fin.
+			// before fin; each is read once the bullet's own callback has sent it.
 			if (other.tag == "balaTanque") {
 
-				AplicarDano (unidades);
+				Invoke ("GolpeBala", 0f);
 
 			} else if (other.tag == "balaAmigo") {
 
-				AplicarDano (unidadesAmigo);
+				Invoke ("GolpeAmigo", 0f);
 
 			}
 		}
+	}
+
+	void GolpeBala(){
+		AplicarDano (unidades);
+	}
+
+	void GolpeAmigo(){
+		AplicarDano (unidadesAmigo);
 	}
 
 	void aplicarDanoArma(Notification notificacion){
@@ -100,7 +108,7 @@ public class TanqueEnemigo : MonoBehaviour {
 
 			vidaEnemigo = vidaEnemigo - danoRecibido;
 
-		} else if (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo) {
+		} else if (vidaEnemigo > 0 && (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo)) {
 			vidaEnemigo = vidaEnemigo - danoRecibido;
 			NotificationCenter.DefaultCenter ().PostNotification (this, "IncrementarPuntos",puntosAlMorir);
 			GenerarMuerte ();

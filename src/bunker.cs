@@ -67,13 +67,18 @@ public class bunker : MonoBehaviour {
 
 	void OnTriggerEnter2D(Collider2D other){
 		if (!fin) {
-			// Only balaTanque hits count here, and only before fin.
+			// Only balaTanque hits count here, and only before fin; the damage is read once the
+			// bullet's own callback has sent it.
 			if (other.tag == "balaTanque") {
 
-				AplicarDano (unidades);
+				Invoke ("GolpeBala", 0f);
 
 			} 
 		}
+	}
+
+	void GolpeBala(){
+		AplicarDano (unidades);
 	}
 
 	void aplicarDanoArma(Notification notificacion){
@@ -87,7 +92,7 @@ public class bunker : MonoBehaviour {
 
 			vidaEnemigo = vidaEnemigo - danoRecibido;
 
-		} else if (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo) {
+		} else if (vidaEnemigo > 0 && (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo)) {
 			vidaEnemigo = vidaEnemigo - danoRecibido;
 			NotificationCenter.DefaultCenter ().PostNotification (this, "IncrementarPuntos",puntosAlMorir);
 			GenerarMuerte ();

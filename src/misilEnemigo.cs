@@ -37,7 +37,7 @@ public class misilEnemigo : MonoBehaviour
 	void AplicarDano(int danoRecibido){
 		if (danoRecibido < vidaEnemigo) {
 			vidaEnemigo = vidaEnemigo - danoRecibido;	
-		}else if (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo ) {
+		}else if (vidaEnemigo > 0 && (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo) ) {
 			vidaEnemigo = vidaEnemigo - danoRecibido;
 			// Points are only posted on the killing hit.
 			NotificationCenter.DefaultCenter().PostNotification(this, "IncrementarPuntos", puntosAlMorir);

@@ -35,9 +35,12 @@ public class soldadoArriba : MonoBehaviour {
 		fuerzaX = 0;
 		GetComponent<Rigidbody2D>().velocity = new Vector2(fuerzaX, GetComponent<Rigidbody2D>().velocity.y);
 		fin = true;
-		// GameObject.Find only finds active objects, so cabezaTorre must still be active here.
+		// GameObject.Find only finds active objects, so once an earlier soldier has hidden
+		// cabezaTorre it finds nothing.
 		GameObject encabezado = GameObject.Find("cabezaTorre");
-		encabezado.SetActive (false);
+		if (encabezado != null) {
+			encabezado.SetActive (false);
+		}
 		Instantiate (personajeWin, transform.position, Quaternion.identity);
 	}
 	
@@ -66,17 +69,21 @@ public class soldadoArriba : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D other){
 		if (!fin) {
 			if (other.tag == "balaTanque") {
-				// Bullet damage is the last value sent by aplicarDanoArma; until one arrives
-				// unidades is 0, and 0 < 1 leaves the enemy unharmed.
-				AplicarDano(unidades);
+				// Bullet damage is read once the bullet's own callback has sent it by
+				// aplicarDanoArma.
+				Invoke("GolpeBala", 0f);
 			}
 		}
+	}
+
+	void GolpeBala(){
+		AplicarDano(unidades);
 	}
 
 	void AplicarDano(int danoRecibido){
 		if (danoRecibido < vidaEnemigo) {
 			vidaEnemigo = vidaEnemigo - danoRecibido;	
-		}else if (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo ) {
+		}else if (vidaEnemigo > 0 && (danoRecibido == vidaEnemigo || danoRecibido > vidaEnemigo) ) {
 			vidaEnemigo = vidaEnemigo - danoRecibido;
 			NotificationCenter.DefaultCenter().PostNotification(this, "IncrementarPuntos", puntosAlMorir);
 			GenerarMuerte();

@@ -50,7 +50,8 @@ public class CombateTest : Prueba {
 				Assert.InRange(Object.FindObjectsOfType<Transform>().Count(t => t.gameObject.name == disparo + "(Clone)" && t.position.y >= y && t.position.y < y + 500), 2, 3);
 			}
 			int antes = Puntos();
-			for (int golpe = 1; golpe <= vida; golpe++) {
+			Partida.Choca(enemigo, Poner("MisilTanque", 0, y));
+			for (int golpe = 2; golpe <= vida; golpe++) {
 				Assert.True(enemigo);
 				Choca("MisilTanque", enemigo);
 			}
@@ -89,6 +90,8 @@ public class CombateTest : Prueba {
 	[Fact]
 	public void AlMorirElTanqueTodoSeDetiene() {
 		GameObject soldado = Poner("Soldado", 0, 50);
+		Poner("soldadoArriba", 0, 52);
+		Poner("Soldado", 0, 54);
 		GameObject avion = Poner("Avion", 0, 60);
 		GameObject caido = Poner("avionCaido", 0, 70);
 		Ejecutar("espera 0.1");
@@ -107,7 +110,7 @@ public class CombateTest : Prueba {
 		Assert.Equal(-5, avion.GetComponent<Rigidbody2D>().velocity.x);
 		Assert.Equal(-6.1f, caido.GetComponent<Rigidbody2D>().velocity.x);
 		Assert.Null(GameObject.Find("cabezaTorre"));
-		Assert.NotNull(GameObject.Find("personajeWin(Clone)"));
+		Assert.Equal(3, Cuenta("personajeWin(Clone)"));
 		Assert.Equal(fondo.x, GameObject.Find("Fondo").GetComponent<Renderer>().material.mainTextureOffset.x);
 		Assert.Equal(enemigos, Cuenta("Soldado(Clone)") + Cuenta("TanqueEnemigo(Clone)"));
 		Assert.Equal(cajas, Cajas());
